@@ -22,8 +22,7 @@ namespace Catalog.Core
         {
             get
             {
-                // Values read from the log have Kind Unspecified after parsing, so they are shown
-                // unchanged, not shifted to local time.
+                // The log stores UTC and is read back with Kind Utc, so it is shown in local time.
                 DateTime local = TsUtc.Kind == DateTimeKind.Utc ? TsUtc.ToLocalTime() : TsUtc;
                 return local.ToString(StringResources.lj());
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using App.Resources;
 using Catalog.Core;
@@ -155,7 +156,8 @@ namespace Catalog.Engine
                                 DateTime ts;
                                 // Timestamps that do not parse become DateTime.MinValue instead of
                                 // dropping the row.
-                                if (!DateTime.TryParse(reader.GetString(1), out ts))
+                                if (!DateTime.TryParse(reader.GetString(1), CultureInfo.InvariantCulture,
+                                        DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out ts))
                                     ts = DateTime.MinValue;
 
                                 entries.Add(new CatalogLogEntry

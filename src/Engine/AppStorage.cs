@@ -98,9 +98,9 @@ namespace Catalog.Engine
             // Null, empty and whitespace come back unchanged.
             if (String.IsNullOrWhiteSpace(path)) return path;
             string trimmed = path.Trim().TrimEnd('\\', '/');
-            // Example: "C:\" trims to "C:", whose length is not zero, so "C:" is returned; only an
-            // all-slash input such as "\\" falls back to its root.
-            return trimmed.Length == 0 ? Path.GetPathRoot(path) : trimmed;
+            // Example: "C:\" trims to "C:", a drive's current folder, so its root "C:\" is returned;
+            // an all-slash input such as "\\" falls back to its root too.
+            return trimmed.Length == 0 || trimmed.EndsWith(":", StringComparison.Ordinal) ? Path.GetPathRoot(path.Trim()) : trimmed;
         }
 
         private static readonly JavaScriptSerializer Serializer = new JavaScriptSerializer();

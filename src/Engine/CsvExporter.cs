@@ -20,15 +20,15 @@ namespace Catalog.Engine
         {
             return new[]
             {
-                Localizer.c(StringResources.ku()),
-                Localizer.c(StringResources.kV()),
-                Localizer.c(StringResources.kY()),
-                Localizer.c(StringResources.ky()),
-                Localizer.c(StringResources.LC()),
-                Localizer.c(StringResources.Lf()),
-                Localizer.c(StringResources.LJ()),
-                Localizer.c(StringResources.Lj()),
-                Localizer.c(StringResources.LK())
+                Localizer.Get(StringResources.ku()),
+                Localizer.Get(StringResources.kV()),
+                Localizer.Get(StringResources.kY()),
+                Localizer.Get(StringResources.ky()),
+                Localizer.Get(StringResources.LC()),
+                Localizer.Get(StringResources.Lf()),
+                Localizer.Get(StringResources.LJ()),
+                Localizer.Get(StringResources.Lj()),
+                Localizer.Get(StringResources.LK())
             };
         }
 

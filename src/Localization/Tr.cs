@@ -24,7 +24,7 @@ namespace Catalog.Localization
 
         public override object ProvideValue(System.IServiceProvider serviceProvider)
         {
-            return Localizer.c(Key);
+            return Localizer.Get(Key);
         }
     }
 }

@@ -181,13 +181,13 @@ namespace Catalog.UI
             {
                 try
                 {
-                    int count = App.Engine.Scan(captureRoot, token);
+                    int count = App.Engine.ScanFolder(captureRoot, token);
                     Dispatcher.Invoke(() =>
                     {
                         // 被取消的话不显示成功结果（避免覆盖取消提示）
                         if (!token.IsCancellationRequested)
                         {
-                            int failed = App.Engine.GetFailedCount();
+                            int failed = App.Engine.GetReportedCount();
                             ScanInfo.Text = failed > 0
                                 ? Localizer.Format("Main_StatusScannedFailed", new object[2] { count, failed })
                                 : Localizer.Format("Main_StatusScanned", new object[1] { count });
@@ -267,10 +267,10 @@ namespace Catalog.UI
         {
             if (!_ready || FileList == null) return;
             var filter = BuildFilter();
-            _current = App.Engine.Query(filter);
+            _current = App.Engine.ApplyFilter(filter);
             FileList.ItemsSource = _current;
 
-            int total = App.Engine.GetAll().Count;
+            int total = App.Engine.GetEntries().Count;
             if (_current.Count == 0)
             {
                 EmptyHint.Text = total == 0 ? Localizer.Get("Main_EmptyHint") : Localizer.Get("Main_EmptyFiltered");
@@ -427,7 +427,7 @@ namespace Catalog.UI
             win.CancelRequested += () => cts.Cancel();
 
             // 引擎的进度回调在工作线程执行，弹窗控件必须跳回 UI 线程更新
-            App.Engine.CopyProgress = (done, total, name) => Dispatcher.Invoke(() => win.Update(done, total, name));
+            App.Engine.Progress = (done, total, name) => Dispatcher.Invoke(() => win.Update(done, total, name));
 
             var capturedFiles = new List<FileEntry>(items);
             string captureRoot = _root;
@@ -438,7 +438,7 @@ namespace Catalog.UI
                 CopyResult result;
                 try
                 {
-                    result = App.Engine.CopyFiles(capturedFiles, captureRoot, captureTarget, cts.Token);
+                    result = App.Engine.CopyEntries(capturedFiles, captureRoot, captureTarget, cts.Token);
                     ActivityLog.WriteEntry("复制", captureTarget, result.FailCount > 0 ? "WARN" : "INFO",
                         string.Format("成功={0} 跳过={1} 失败={2} 取消={3}", result.SuccessCount, result.SkipCount, result.FailCount, result.Canceled));
                 }

@@ -38,7 +38,7 @@ namespace Catalog.UI
 
         private void BuildLanguageOptions()
         {
-            var current = Localizer.ResolveConfiguredLang(App.Config.Language);
+            var current = Localizer.NormalizeLanguage(App.Config.Language);
             foreach (var opt in Localizer.LangOptions)
             {
                 var code = opt[0];
@@ -63,14 +63,14 @@ namespace Catalog.UI
             if (!(sender is RadioButton rb)) return;
             // A null Config.Language counts as "auto" below, so re-picking the current option
             // saves nothing.
-            var code = Localizer.ResolveConfiguredLang(rb.Tag as string);
+            var code = Localizer.NormalizeLanguage(rb.Tag as string);
             if (string.Equals(App.Config.Language ?? "auto", code, StringComparison.OrdinalIgnoreCase))
                 return;
             // Language is saved at once, unlike the other settings, and survives even if the
             // dialog is then cancelled.
             App.Config.Language = code;
             AppStorage.SaveConfig(App.Config);
-            Localizer.SetLang(code);
+            Localizer.SetLanguage(code);
             // The flag tells the host to rebuild the interface so the new language applies to
             // already-built windows.
             App.UiRebuildPending = true;
