@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Catalog.Core;
 using Catalog.Engine;
+using Microsoft.Data.Sqlite;
 using Xunit;
 
 namespace Catalog.Tests
@@ -41,6 +42,24 @@ namespace Catalog.Tests
 
             ActivityLog.ClearEntries();
             Assert.Empty(ActivityLog.QueryEntries(null, null, null, null, null, 0));
+        }
+
+        [Fact]
+        public void ActivityLogDropsRowsOlderThanNinetyDays()
+        {
+            ActivityLog.WriteEntry("Copy", "/recent", "INFO", "");
+            using (var connection = new SqliteConnection("Data Source=" + ActivityLog.GetDatabasePath()))
+            {
+                connection.Open();
+                var insert = connection.CreateCommand();
+                insert.CommandText = "INSERT INTO activity_log (ts, action, path, level, detail) VALUES ($ts, 'Copy', '/old', 'INFO', '')";
+                insert.Parameters.AddWithValue("$ts", DateTime.UtcNow.AddDays(-91).ToString("s"));
+                insert.ExecuteNonQuery();
+            }
+
+            ActivityLog.WriteEntry("Copy", "/newest", "INFO", "");
+
+            Assert.Equal(new[] { "/newest", "/recent" }, ActivityLog.QueryEntries(null, null, null, null, null, 0).Select(e => e.Path));
         }
 
         [Fact]
