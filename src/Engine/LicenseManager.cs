@@ -50,8 +50,7 @@ namespace Catalog.Engine
         {
             if (!String.IsNullOrWhiteSpace(config.LicenseKey))
             {
-                DateTime verified = config.LicenseVerifiedUtc ?? DateTime.MinValue;
-                if (DateTime.UtcNow - verified <= TimeSpan.FromDays(VerifyDays))
+                if (SinceVerified(config) <= TimeSpan.FromDays(VerifyDays))
                     return new LicenseState { Status = LicenseStatus.Licensed, IsAllowed = true,
                         Message = Localizer.Format("Lic_Licensed", config.LicenseEmail ?? string.Empty) };
                 return new LicenseState { Status = LicenseStatus.GraceExpired, Message = Localizer.Get("Lic_GraceExpired") };
@@ -87,14 +86,11 @@ namespace Catalog.Engine
 
         public static bool ActivateKey(AppConfig config, string key, string email, out string message)
         {
-            if (String.IsNullOrWhiteSpace(key))
-            {
-                message = Localizer.Get("Lic_KeyRequired");
+            // A blank key is refused by Ask before anything is sent.
+            string trimmed = key?.Trim();
+            if (!Ask(config, "activate", trimmed, email, "Lic_Activated", out message))
                 return false;
-            }
-            if (!Ask(config, "activate", key.Trim(), email, "Lic_Activated", out message))
-                return false;
-            config.LicenseKey = key.Trim();
+            config.LicenseKey = trimmed;
             config.LicenseEmail = email;
             config.LicenseVerifiedUtc = DateTime.UtcNow;
             AppStorage.SaveConfig(config);
@@ -126,7 +122,7 @@ namespace Catalog.Engine
             try
             {
                 if (String.IsNullOrWhiteSpace(config.LicenseKey)) return;
-                if (DateTime.UtcNow - (config.LicenseVerifiedUtc ?? DateTime.MinValue) <= TimeSpan.FromHours(hours)) return;
+                if (SinceVerified(config) <= TimeSpan.FromHours(hours)) return;
                 string message;
                 if (!TryRefreshLicense(config, out message))
                     Log.Warn("Licence refresh: " + message);
@@ -135,6 +131,11 @@ namespace Catalog.Engine
             {
                 Log.LogException("Licence refresh", e);
             }
+        }
+
+        private static TimeSpan SinceVerified(AppConfig config)
+        {
+            return DateTime.UtcNow - (config.LicenseVerifiedUtc ?? DateTime.MinValue);
         }
 
         /// <summary>POST key, email and machine to {ServerUrl}/catalog/license/{action}; the answer is
