@@ -39,9 +39,9 @@ namespace Catalog.Engine
             }
 
             string pathContains = String.IsNullOrWhiteSpace(filter.PathContains) ? null : filter.PathContains.Trim();
-            // The end date covers the whole day: 5 March becomes 5 March 23:59:59.
+            // The end date covers the whole day: 5 March becomes the last tick of 5 March.
             DateTime? modifiedToInclusive = filter.ModifiedTo.HasValue
-                ? filter.ModifiedTo.Value.Date.AddDays(1).AddSeconds(-1)
+                ? filter.ModifiedTo.Value.Date.AddDays(1).AddTicks(-1)
                 : (DateTime?) null;
 
             foreach (FileEntry entry in entries)

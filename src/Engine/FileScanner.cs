@@ -102,21 +102,21 @@ namespace Catalog.Engine
                 {
                     cancel.ThrowIfCancellationRequested();
                     var fileInfo = new FileInfo(file);
-                    // A file that vanishes after listing can make reading attributes throw here,
-                    // which ends this folder's file loop.
-                    if (_includeHidden || (fileInfo.Attributes & FileAttributes.Hidden) == 0)
+                    try
                     {
-                        try
+                        // A file that vanishes after listing can make reading attributes throw; it
+                        // is counted like a failed entry and the folder's other files still follow.
+                        if (_includeHidden || (fileInfo.Attributes & FileAttributes.Hidden) == 0)
                         {
                             entries.Add(CreateEntry(fileInfo, root));
                             SetSuccessCount(GetSuccessCount() + 1);
                         }
-                        catch
-                        {
-                            // Only failures while building an entry are counted; they get no entry
-                            // in the error map.
-                            SetFailureCount(GetFailureCount() + 1);
-                        }
+                    }
+                    catch
+                    {
+                        // Only failures while reading a file or building its entry are counted;
+                        // they get no entry in the error map.
+                        SetFailureCount(GetFailureCount() + 1);
                     }
                 }
             }

@@ -184,6 +184,8 @@ namespace Catalog.UI
                     int count = App.Engine.ScanFolder(captureRoot, token);
                     Dispatcher.Invoke(() =>
                     {
+                        // 已被新的扫描取代：收尾交给新的扫描
+                        if (token != _scanCts.Token) return;
                         // 被取消的话不显示成功结果（避免覆盖取消提示）
                         if (!token.IsCancellationRequested)
                         {
@@ -200,6 +202,7 @@ namespace Catalog.UI
                 {
                     Dispatcher.Invoke(() =>
                     {
+                        if (token != _scanCts.Token) return;
                         StatusText.Text = Localizer.Get("Main_Canceled");
                         ApplyFilterAndBind();
                         EndScan();
