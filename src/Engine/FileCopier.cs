@@ -46,7 +46,7 @@ namespace Catalog.Engine
             catch (Exception e)
             {
                 result.FailCount = result.TotalCount;
-                result.Message = Localizer.Format(StringResources.ResourceString1112(), new object[] { e.Message });
+                result.Message = Localizer.Format(StringResources.ResourceString1112(), e.Message);
                 return result;
             }
 
@@ -93,7 +93,7 @@ namespace Catalog.Engine
                     Progress(processed, result.TotalCount, entry.Name);
             }
 
-            result.Message = Localizer.Format(StringResources.kR(), new object[] { result.SuccessCount, result.SkipCount, result.FailCount });
+            result.Message = Localizer.Format(StringResources.kR(), result.SuccessCount, result.SkipCount, result.FailCount);
             return result;
         }
 

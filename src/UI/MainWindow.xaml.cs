@@ -58,7 +58,7 @@ namespace Catalog.UI
             DepthCombo.Items.Add(new ComboBoxItem { Content = Localizer.Get("Main_DepthAll"), Tag = "0" });
             for (int i = 1; i <= 5; i++)
             {
-                DepthCombo.Items.Add(new ComboBoxItem { Content = Localizer.Format("Main_DepthN", new object[1] { i }), Tag = i.ToString() });
+                DepthCombo.Items.Add(new ComboBoxItem { Content = Localizer.Format("Main_DepthN", i), Tag = i.ToString() });
             }
         }
 
@@ -191,8 +191,8 @@ namespace Catalog.UI
                         {
                             int failed = App.Engine.GetReportedCount();
                             ScanInfo.Text = failed > 0
-                                ? Localizer.Format("Main_StatusScannedFailed", new object[2] { count, failed })
-                                : Localizer.Format("Main_StatusScanned", new object[1] { count });
+                                ? Localizer.Format("Main_StatusScannedFailed", count, failed)
+                                : Localizer.Format("Main_StatusScanned", count);
                             ApplyFilterAndBind();
                         }
                         EndScan();
@@ -212,7 +212,7 @@ namespace Catalog.UI
                 {
                     Dispatcher.Invoke(() =>
                     {
-                        StatusText.Text = Localizer.Format("Main_ScanFailed", new object[1] { ex.Message });
+                        StatusText.Text = Localizer.Format("Main_ScanFailed", ex.Message);
                         Log.LogException("", ex);
                         EndScan();
                     });
@@ -290,7 +290,7 @@ namespace Catalog.UI
 
             long size = 0;
             foreach (var f in _current) size += f.SizeBytes;
-            StatusText.Text = Localizer.Format("Main_StatusShowing", new object[3] { _current.Count, total, FileScanner.FormatSize(size) });
+            StatusText.Text = Localizer.Format("Main_StatusShowing", _current.Count, total, FileScanner.FormatSize(size));
 
             SelectAllCheck.IsChecked = false;
         }
@@ -376,13 +376,13 @@ namespace Catalog.UI
             {
                 App.Engine.ExportCsv(dlg.FileName, items);
                 ActivityLog.WriteEntry("导出CSV", dlg.FileName, "INFO", items.Count + " 行");
-                StatusText.Text = Localizer.Format("Main_Exported", new object[2] { items.Count, dlg.FileName });
+                StatusText.Text = Localizer.Format("Main_Exported", items.Count, dlg.FileName);
                 if (MessageBox.Show(Localizer.Get("Main_ExportDoneAsk"), "Catalog", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     Process.Start(new ProcessStartInfo(dlg.FileName) { UseShellExecute = true });
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Localizer.Format("Main_ExportFailed", new object[1] { ex.Message }), "Catalog", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(Localizer.Format("Main_ExportFailed", ex.Message), "Catalog", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Catalog.UI
                 AppStorage.SaveConfig(App.Config);
             }
 
-            if (MessageBox.Show(Localizer.Format("Main_CopyConfirm", new object[2] { items.Count, target }), Localizer.Get("Main_CopyConfirmTitle"),
+            if (MessageBox.Show(Localizer.Format("Main_CopyConfirm", items.Count, target), Localizer.Get("Main_CopyConfirmTitle"),
                     MessageBoxButton.OKCancel, MessageBoxImage.Question) != MessageBoxResult.OK)
                 return;
 
@@ -452,7 +452,7 @@ namespace Catalog.UI
                     {
                         TotalCount = capturedFiles.Count,
                         FailCount = capturedFiles.Count,
-                        Message = Localizer.Format("Main_CopyFailed", new object[] { ex.Message }),
+                        Message = Localizer.Format("Main_CopyFailed", ex.Message),
                     };
                 }
                 Dispatcher.Invoke(() =>
@@ -505,7 +505,7 @@ namespace Catalog.UI
             {
                 if (!System.IO.File.Exists(fe.FullPath))
                 {
-                    StatusText.Text = Localizer.Format("Main_FileGone", new object[1] { fe.FullPath });
+                    StatusText.Text = Localizer.Format("Main_FileGone", fe.FullPath);
                     return;
                 }
                 Process.Start("explorer.exe", "/select,\"" + fe.FullPath + "\"");
@@ -513,7 +513,7 @@ namespace Catalog.UI
             catch (Exception ex)
             {
                 Log.Warn("打开文件位置失败: " + ex.Message);
-                StatusText.Text = Localizer.Format("Main_OpenLocationFailed", new object[1] { ex.Message });
+                StatusText.Text = Localizer.Format("Main_OpenLocationFailed", ex.Message);
             }
         }
 
