@@ -14,7 +14,7 @@ namespace Catalog.Engine
 
         private Dictionary<string, string> _errors;
 
-        private int _reportedCount;
+        private int _failureCount;
 
         /// <summary>Progress callback (processed, total, name) handed to the copier.</summary>
         public Action<int, int, string> Progress;
@@ -56,14 +56,14 @@ namespace Catalog.Engine
         /// Count of files that were enumerated but could not be turned into entries during the last
         /// scan.
         /// </summary>
-        public int GetReportedCount()
+        public int GetFailureCount()
         {
-            return _reportedCount;
+            return _failureCount;
         }
 
-        private void SetReportedCount(int count)
+        private void SetFailureCount(int count)
         {
-            _reportedCount = count;
+            _failureCount = count;
         }
 
         /// <summary>Run the scan; the result is kept in <see cref="GetEntries"/>.
@@ -76,7 +76,7 @@ namespace Catalog.Engine
             // previous scan stay in place.
             _collected = scanner.Scan(sourcePath, cancel);
             SetErrors(scanner.GetErrors());
-            SetReportedCount(scanner.GetFailureCount());
+            SetFailureCount(scanner.GetFailureCount());
             Log.Info(StringResources.LU() + sourcePath + StringResources.Lu() + _collected.Count.ToString() + StringResources.LV());
             return _collected.Count;
         }

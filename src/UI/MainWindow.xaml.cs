@@ -189,7 +189,7 @@ namespace Catalog.UI
                         // 被取消的话不显示成功结果（避免覆盖取消提示）
                         if (!token.IsCancellationRequested)
                         {
-                            int failed = App.Engine.GetReportedCount();
+                            int failed = App.Engine.GetFailureCount();
                             ScanInfo.Text = failed > 0
                                 ? Localizer.Format("Main_StatusScannedFailed", count, failed)
                                 : Localizer.Format("Main_StatusScanned", count);

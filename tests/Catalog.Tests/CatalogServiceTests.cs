@@ -43,7 +43,7 @@ namespace Catalog.Tests
             _config.IncludeHidden = true;
             _config.MaxDepth = 0;
             Assert.Equal(4, _service.ScanFolder(_root, CancellationToken.None));
-            Assert.Equal(0, _service.GetReportedCount());
+            Assert.Equal(0, _service.GetFailureCount());
             Assert.Empty(_service.GetErrors());
 
             // A cancelled scan throws and keeps the previous result.
