@@ -1,3 +1,6 @@
+using Catalog.Core;
+using Catalog.Engine;
+
 namespace Catalog {
     
     
@@ -7,10 +10,10 @@ namespace Catalog {
     public partial class App : System.Windows.Application {
         
         /// <summary>активная конфигурация</summary>
-        public static global::Catalog.Core.AppConfig Config { get; private set; }
+        public static AppConfig Config { get; private set; }
         
         /// <summary>ядро</summary>
-        public static global::Catalog.Engine.CatalogService Engine { get; private set; }
+        public static CatalogService Engine { get; private set; }
         
         public static bool UiRebuildPending { get; set; }
         
@@ -19,35 +22,35 @@ namespace Catalog {
             //перехватываем любую необработанную ошибку — иначе приложение тихо закроется
             DispatcherUnhandledException += (sender, args) =>
             {
-                global::Catalog.Engine.Log.LogException("UI", args.Exception);
-                System.Windows.MessageBox.Show(global::Catalog.Engine.Localizer.Format(@"Не удалось выполнить действие:
+                Log.LogException("UI", args.Exception);
+                System.Windows.MessageBox.Show(Localizer.Format(@"Не удалось выполнить действие:
 
 {0}
 
-Подробности записаны в журнал: {1}", args.Exception.Message, global::Catalog.Engine.Log.LogFilePath()), "Catalog", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+Подробности записаны в журнал: {1}", args.Exception.Message, Log.LogFilePath()), "Catalog", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 // Marking the exception handled keeps the dispatcher running, so one failed action
                 // does not end the session.
                 args.Handled = true;
             };
             // This handler only logs; exceptions from non-UI threads still terminate the process.
-            System.AppDomain.CurrentDomain.UnhandledException += (sender, args) => global::Catalog.Engine.Log.LogException("Замок", args.ExceptionObject as System.Exception);
+            System.AppDomain.CurrentDomain.UnhandledException += (sender, args) => Log.LogException("Замок", args.ExceptionObject as System.Exception);
             try
             {
                 base.OnStartup(e);
-                Config = global::Catalog.Engine.AppStorage.LoadConfig();
+                Config = AppStorage.LoadConfig();
                 var uiParam = ArgValue(e.Args, "-lang");
                 // A -lang value is normalized and saved, so it stays in effect on later launches
                 // without the argument.
-                if (!string.IsNullOrWhiteSpace(uiParam)) { Config.Language = global::Catalog.Engine.Localizer.NormalizeLanguage(uiParam); global::Catalog.Engine.AppStorage.SaveConfig(Config); }
+                if (!string.IsNullOrWhiteSpace(uiParam)) { Config.Language = Localizer.NormalizeLanguage(uiParam); AppStorage.SaveConfig(Config); }
                 // Language must be set before any window is built, since windows read localized
                 // strings as they are created.
-                global::Catalog.Engine.Localizer.SetLanguage(Config.Language);
+                Localizer.SetLanguage(Config.Language);
                 ApplyUiCulture();
-                global::Catalog.Engine.LicenseManager.GetTrialStart(Config);
-                Engine = new global::Catalog.Engine.CatalogService(Config);
+                LicenseManager.GetTrialStart(Config);
+                Engine = new CatalogService(Config);
                 // Runs on a pool thread so a slow or unreachable licence check never delays the
                 // main window; 24 is passed as the refresh interval argument.
-                System.Threading.Tasks.Task.Run(() => global::Catalog.Engine.LicenseManager.RefreshLicenseIfDue(Config, 24));
+                System.Threading.Tasks.Task.Run(() => LicenseManager.RefreshLicenseIfDue(Config, 24));
                 var win = new Catalog.UI.MainWindow();
                 this.MainWindow = win;
                 win.Show();
@@ -56,12 +59,12 @@ namespace Catalog {
             {
                 // Carriage returns are stripped so a multi-line stack trace is written with plain
                 // line feeds.
-                global::Catalog.Engine.Log.Error("[старт] " + ex.ToString().Replace("\r", ""));
-                System.Windows.MessageBox.Show(global::Catalog.Engine.Localizer.Format(@"Не удалось запустить Catalog:
+                Log.Error("[старт] " + ex.ToString().Replace("\r", ""));
+                System.Windows.MessageBox.Show(Localizer.Format(@"Не удалось запустить Catalog:
 
 {0}
 
-Подробности записаны в журнал: {1}", ex.Message, global::Catalog.Engine.Log.LogFilePath()),
+Подробности записаны в журнал: {1}", ex.Message, Log.LogFilePath()),
                     "Catalog", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 // Exit code 1 tells the caller that startup failed, as opposed to a normal close.
                 this.Shutdown(1);
@@ -74,7 +77,7 @@ namespace Catalog {
             {
                 // An unknown culture name throws here; the catch keeps the system UI culture
                 // rather than failing startup.
-                var c = new System.Globalization.CultureInfo(global::Catalog.Engine.Localizer.CurrentCultureName());
+                var c = new System.Globalization.CultureInfo(Localizer.CurrentCultureName());
                 System.Threading.Thread.CurrentThread.CurrentUICulture = c;
                 System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = c;
             }

@@ -1,3 +1,5 @@
+using Catalog.Engine;
+
 namespace Catalog.UI {
     
     
@@ -12,19 +14,19 @@ namespace Catalog.UI {
         public ActivateWindow()
         {
             InitializeComponent();
-            MachineBox.Text = global::Catalog.Engine.LicenseManager.GetDeviceFingerprint();
+            MachineBox.Text = LicenseManager.GetDeviceFingerprint();
             EmailBox.Text = App.Config.LicenseEmail ?? string.Empty;
             RefreshStatus();
         }
 
         void RefreshStatus()
         {
-            var s = global::Catalog.Engine.LicenseManager.GetLicenseStatus(App.Config);
-            var on = s.Status == global::Catalog.Engine.LicenseManager.LicenseStatus.Licensed;
-            StatusTitle.Text = on ? global::Catalog.Engine.Localizer.Get("Act_StatusActive") : global::Catalog.Engine.Localizer.Get("Act_StatusInactive");
-            StatusDetail.Text = on ? s.Message + "\n" + global::Catalog.Engine.Localizer.Format("Act_KeyLine", MaskKey(App.Config.LicenseKey)) : global::Catalog.Engine.Localizer.Get("Act_InactiveDetail");
+            var s = LicenseManager.GetLicenseStatus(App.Config);
+            var on = s.Status == LicenseManager.LicenseStatus.Licensed;
+            StatusTitle.Text = on ? Localizer.Get("Act_StatusActive") : Localizer.Get("Act_StatusInactive");
+            StatusDetail.Text = on ? s.Message + "\n" + Localizer.Format("Act_KeyLine", MaskKey(App.Config.LicenseKey)) : Localizer.Get("Act_InactiveDetail");
             DeactivateButton.Visibility = on ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
-            ActivateButton.Content = on ? global::Catalog.Engine.Localizer.Get("Act_Reactivate") : global::Catalog.Engine.Localizer.Get("Act_Activate");
+            ActivateButton.Content = on ? Localizer.Get("Act_Reactivate") : Localizer.Get("Act_Activate");
         }
 
         static string MaskKey(string key)
@@ -42,7 +44,7 @@ namespace Catalog.UI {
         void CopyButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             System.Windows.Clipboard.SetText(MachineBox.Text);
-            System.Windows.MessageBox.Show(global::Catalog.Engine.Localizer.Get("Act_MachineCopied"), "Catalog", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+            System.Windows.MessageBox.Show(Localizer.Get("Act_MachineCopied"), "Catalog", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
         }
 
         void Activate_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -56,8 +58,8 @@ namespace Catalog.UI {
             try
             {
                 string message;
-                var ok = global::Catalog.Engine.LicenseManager.ActivateKey(App.Config, key, email, out message);
-                System.Windows.MessageBox.Show(message, global::Catalog.Engine.Localizer.Get(ok ? "Act_Ok" : "Act_Fail"),
+                var ok = LicenseManager.ActivateKey(App.Config, key, email, out message);
+                System.Windows.MessageBox.Show(message, Localizer.Get(ok ? "Act_Ok" : "Act_Fail"),
                     System.Windows.MessageBoxButton.OK, ok ? System.Windows.MessageBoxImage.Information : System.Windows.MessageBoxImage.Warning);
                 if (ok)
                 {
@@ -77,11 +79,11 @@ namespace Catalog.UI {
         void Deactivate_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // Anything other than an explicit Yes, including closing the box, cancels the release.
-            if (System.Windows.MessageBox.Show(global::Catalog.Engine.Localizer.Get("Act_DeactivateConfirm"), global::Catalog.Engine.Localizer.Get("Act_Deactivate"),
+            if (System.Windows.MessageBox.Show(Localizer.Get("Act_DeactivateConfirm"), Localizer.Get("Act_Deactivate"),
                 System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) != System.Windows.MessageBoxResult.Yes) return;
             string message;
-            var ok = global::Catalog.Engine.LicenseManager.DeactivateLicense(App.Config, out message);
-            System.Windows.MessageBox.Show(message, global::Catalog.Engine.Localizer.Get(ok ? "Act_Released" : "Act_ReleaseFail"),
+            var ok = LicenseManager.DeactivateLicense(App.Config, out message);
+            System.Windows.MessageBox.Show(message, Localizer.Get(ok ? "Act_Released" : "Act_ReleaseFail"),
                 System.Windows.MessageBoxButton.OK, ok ? System.Windows.MessageBoxImage.Information : System.Windows.MessageBoxImage.Warning);
             if (ok)
             {

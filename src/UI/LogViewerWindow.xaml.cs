@@ -1,3 +1,5 @@
+using Catalog.Engine;
+
 namespace Catalog.UI {
     
     
@@ -31,16 +33,16 @@ namespace Catalog.UI {
             }
             // Both date bounds are null and at most 500 rows are fetched, so the count shows
             // returned rows, not every matching entry.
-            var rows = global::Catalog.Engine.ActivityLog.QueryEntries(null, null, ActionBox.Text, level, KeywordBox.Text, 500);
+            var rows = ActivityLog.QueryEntries(null, null, ActionBox.Text, level, KeywordBox.Text, 500);
             LogGrid.ItemsSource = rows;
-            CountText.Text = global::Catalog.Engine.Localizer.Format("Log_Count", rows.Count);
+            CountText.Text = Localizer.Format("Log_Count", rows.Count);
         }
 
         void ClearButton_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (System.Windows.MessageBox.Show(global::Catalog.Engine.Localizer.Get("Log_ClearConfirm"), "Catalog",
+            if (System.Windows.MessageBox.Show(Localizer.Get("Log_ClearConfirm"), "Catalog",
                 System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Warning) != System.Windows.MessageBoxResult.Yes) return;
-            global::Catalog.Engine.ActivityLog.ClearEntries();
+            ActivityLog.ClearEntries();
             // Queries again after clearing so the grid and count match the now-empty log.
             Query();
         }
